@@ -1,0 +1,46 @@
+using UnityEngine;
+using System.Collections;
+
+public class CheckTextFileFromServer : MonoBehaviour {
+
+	public GameObject RecoveryUINow;
+	public static string URLGame;
+
+	// Use this for initialization
+	public void Start () {
+		StartCoroutine(Check());
+	}
+	
+	IEnumerator Check() {
+		WWW w = new WWW("https://recovery.example/status/jellycrush.txt");
+		yield return w;
+		if (w.error != null) {
+			Debug.Log("Error .. " + w.error);
+		}
+		else {
+			Debug.Log("Found ... ==>" + w.text + "<==");
+
+			var textLines = w.text;
+			string[] linesInFile = textLines.Split("\n"[0]);
+			foreach (string line in linesInFile) {
+				Debug.Log("!" + line + "!");
+			}
+		
+			Debug.Log("Line 0 = '" + linesInFile[0] + "'");
+			Debug.Log("Line 1 = '" + linesInFile[1] + "'");
+
+			// The file needs at least two lines; with fewer, this index throws and the Active
+			// check never runs.
+			URLGame = linesInFile[1];
+
+			// Exact, case-sensitive match; any other first line leaves the panel hidden.
+			if (linesInFile[0] == "Active") {
+				Debug.Log("Yeah. It's active");
+				RecoveryUINow.SetActive(true);
+			}
+			else {
+				Debug.Log("Nope. It's inactive");
+			}
+		}
+	}
+}
