@@ -20,18 +20,16 @@ public class CheckTextFileFromServer : MonoBehaviour {
 		else {
 			Debug.Log("Found ... ==>" + w.text + "<==");
 
-			var textLines = w.text;
+			var textLines = w.text.Replace("\r", "");
 			string[] linesInFile = textLines.Split("\n"[0]);
 			foreach (string line in linesInFile) {
 				Debug.Log("!" + line + "!");
 			}
 		
 			Debug.Log("Line 0 = '" + linesInFile[0] + "'");
-			Debug.Log("Line 1 = '" + linesInFile[1] + "'");
+			Debug.Log("Line 1 = '" + (linesInFile.Length > 1 ? linesInFile[1] : "") + "'");
 
-			// The file needs at least two lines; with fewer, this index throws and the Active
-			// check never runs.
-			URLGame = linesInFile[1];
+			URLGame = linesInFile.Length > 1 ? linesInFile[1] : "";
 
 			// Exact, case-sensitive match; any other first line leaves the panel hidden.
 			if (linesInFile[0] == "Active") {

@@ -18,6 +18,7 @@ public class ClickFreeGems : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             isHold = true;
+            nameObj = string.Empty;
         }
         if (Input.GetMouseButtonUp(0))
         {

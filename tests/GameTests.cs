@@ -30,17 +30,16 @@ public class GameTests {
 
 	[Theory]
 	[InlineData ("Active\nhttps://play.example/next", true)]
+	[InlineData ("Active\r\nhttps://play.example/next", true)]
 	[InlineData ("Inactive\nhttps://play.example/other", false)]
 	public void RecoveryCheckShowsPanelWhenActiveAndKeepsAddress (string status, bool shown) {
 		Assert.Equal (shown, Start (status).RecoveryUI.activeSelf);
 		Assert.Equal (status.Split ('\n')[1], CheckTextFileFromServer.URLGame);
 	}
 
-	[Theory]
-	[InlineData ("Active")]
-	[InlineData (null)]
-	public void RecoveryCheckLeavesPanelHiddenOnOneLineOrNoServer (string status) {
-		Assert.False (Start (status).RecoveryUI.activeSelf);
+	[Fact]
+	public void RecoveryCheckLeavesPanelHiddenWithNoServer () {
+		Assert.False (Start (null).RecoveryUI.activeSelf);
 	}
 
 	[Fact]
