@@ -27,9 +27,8 @@ public class CheckTextFileFromServer : MonoBehaviour {
 			}
 		
 			Debug.Log("Line 0 = '" + linesInFile[0] + "'");
-			Debug.Log("Line 1 = '" + (linesInFile.Length > 1 ? linesInFile[1] : "") + "'");
-
 			URLGame = linesInFile.Length > 1 ? linesInFile[1] : "";
+			Debug.Log("Line 1 = '" + URLGame + "'");
 
 			// Exact, case-sensitive match; any other first line leaves the panel hidden.
 			if (linesInFile[0] == "Active") {
