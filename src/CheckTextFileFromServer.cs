@@ -20,8 +20,7 @@ public class CheckTextFileFromServer : MonoBehaviour {
 		else {
 			Debug.Log("Found ... ==>" + w.text + "<==");
 
-			var textLines = w.text.Replace("\r", "");
-			string[] linesInFile = textLines.Split("\n"[0]);
+			string[] linesInFile = w.text.Replace("\r", "").Split("\n"[0]);
 			foreach (string line in linesInFile) {
 				Debug.Log("!" + line + "!");
 			}
