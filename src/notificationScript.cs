@@ -7,7 +7,7 @@ public class notificationScript : MonoBehaviour
 	void Start ()
 	{
 		// Both time arguments are 3600 * 24 = 86400 seconds, one day.
-		LocalNotification.SendRepeatingNotification(3, (long)(3600 * 24), (long)(3600 * 24), "Jelly Crush", "Easy and fun to play!!!", new Color32(0xff, 0x44, 0x44, 255), true, true, true, string.Empty);
+		LocalNotification.SendRepeatingNotification(3, 3600 * 24, 3600 * 24, "Jelly Crush", "Easy and fun to play!!!", new Color32(0xff, 0x44, 0x44, 255), true, true, true, string.Empty);
 	}
 	
 	// Update is called once per frame
